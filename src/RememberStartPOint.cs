@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class RememberStartPOint : MonoBehaviour
+{
+    [HideInInspector] public Vector3 BallStartingpoint;
+    void Start()
+    {
+        BallStartingpoint = transform.position;
+    }
+}
