@@ -130,9 +130,9 @@ public class Shop : MonoBehaviour
     }
     public void KarakterSATIN_Al()
     {
-        // The check is strictly greater than, so the balance must exceed the price. With exactly
-        // 150 coins, a 150-coin character cannot be bought.
-        if (para > fiyat)
+        // A balance equal to the price is enough. With exactly 150 coins, a 150-coin character can
+        // be bought.
+        if (para >= fiyat)
         {
             ParaEkle(-fiyat);
 
