@@ -128,6 +128,7 @@ public class Ayarlar : MonoBehaviour
         // The key ends in "kk", unlike the field name; keep the spelling as it is.
         sp.kaçakadaraçık = 104;
         PlayerPrefs.SetInt("kaçakadaraçıkk", sp.kaçakadaraçık);
+        sp.KilitKontrol();
         AdminPanelYazdır("Unlock all levels: "+ sp.kaçakadaraçık);
     }
     public void unlockcharacter()
