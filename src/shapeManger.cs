@@ -261,6 +261,7 @@ public class shapeManger : MonoBehaviour
         {
             karakterSprite[i].color = new Color32(255, 255, 255, 255);
         }
+        LeveltamamnlandıboolAÇ();
         Invoke("LeveltamamnlandıboolKAPAT", .7f);
         Basılabilir = false;
         for (int i = 0; i < oyunbittipanelyıldızlar.Length; i++)
