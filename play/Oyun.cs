@@ -204,7 +204,7 @@ public static class Oyun
         var kamera = Obje("Main Camera");
         kamera.tag = "MainCamera";
         kamera.transform.position = new Vector3(0, 0, -10);
-        kamera.AddComponent<Camera>();
+        kamera.AddComponent<Camera>().pixelWidth = 2400;
         kamera.AddComponent<Kamera>();
         sm.m_MiktarPanel = Obje("Bar");
         sm.m_MiktarPanel.AddComponent<SpriteRenderer>();
