@@ -57,8 +57,9 @@ public static class Oyun
             case "hit":
             case "trigger":
                 GameObject a = GameObject.Find(p[1]), b = GameObject.Find(p[2]);
-                a.SendMessage(p[0] == "hit" ? "OnCollisionEnter2D" : "OnTriggerEnter2D", Temas(p[0], b));
-                b.SendMessage(p[0] == "hit" ? "OnCollisionEnter2D" : "OnTriggerEnter2D", Temas(p[0], a));
+                var mesaj = p[0] == "hit" ? "OnCollisionEnter2D" : "OnTriggerEnter2D";
+                a.SendMessage(mesaj, Temas(p[0], b));
+                b.SendMessage(mesaj, Temas(p[0], a));
                 break;
             case "over":
             case "exit":
