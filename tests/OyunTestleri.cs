@@ -356,8 +356,8 @@ public class OyunTestleri
         Aç();
         Yap("down 2400 1080");
         Assert.Contains("el_kalem at (0.00, 0.00) Kinematic mass 1 velocity (44.44, 25.00) alpha 0.47", Ekran);
-        Yap("up 2400 1080");
-        Assert.Contains("el_kalem at (0.00, 0.00) Kinematic mass 1 alpha 0", Ekran);
+        Yap("up 2400 1080", "wait 0.02");
+        Assert.Contains("el_kalem at (0.00, 0.00) Kinematic mass 1 alpha 0\n", Ekran);
     }
 
     [Fact]
