@@ -191,7 +191,7 @@ namespace UnityEngine
                 b.Call("Start");
             }
             foreach (var b in davranışlar)
-                if (b.started && b.enabled && b.gameObject.activeInHierarchy && !b.destroyed) b.Call("Update");
+                if (b.enabled && b.gameObject.activeInHierarchy && !b.destroyed) b.Call("Update");
             var zamanı = bekleyenler.Where(i => i.zaman <= Time.time).ToList();
             bekleyenler.RemoveAll(zamanı.Contains);
             foreach (var (b, ad, _) in zamanı)
