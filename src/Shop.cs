@@ -105,7 +105,8 @@ public class Shop : MonoBehaviour
         // The price is 50 coins per index. For example, character 3 costs 150 and character 0 is
         // free.
         fiyat = ŞuAnkiKarakterNo * 50;
-        // The "#,###" format turns 0 into an empty string, so a zero price or balance shows blank.
+        // The "#,###" format turns 0 into an empty string, so a zero price shows blank; the balances
+        // below use "#,##0" and show 0.
         SatınAlmaButonu.GetComponentInChildren<Text>().text = fiyat.ToString("#,###");
         if (seçilino == ŞuAnkiKarakterNo)
         {
@@ -118,9 +119,9 @@ public class Shop : MonoBehaviour
 
         karakterAdı.text = karakterisimleri[ŞuAnkiKarakterNo] + "";
         para = PlayerPrefs.GetInt("para_", para);
-        ParaText.text = para.ToString("#,###");
-        IapPanelText.text = para.ToString("#,###");
-        AnamenuParaText.text = para.ToString("#,###");
+        ParaText.text = para.ToString("#,##0");
+        IapPanelText.text = para.ToString("#,##0");
+        AnamenuParaText.text = para.ToString("#,##0");
     }
     public void ParaEkle(int miktar)
     {

@@ -443,7 +443,7 @@ public class shapeManger : MonoBehaviour
     {
         LevelAtlaPanel.SetActive(true);
         LevelAtlamaPanel_LevelText.text = "LEVEL " + kaçıncılevel;
-        LevelAtlamaPanel_ParaText.text = shop.para.ToString("#,###");
+        LevelAtlamaPanel_ParaText.text = shop.para.ToString("#,##0");
         // The skip price grows with the level. For example, level 12 costs 120 coins, and level 0
         // is free.
         LevelAtlamaMiktarı = kaçıncılevel * 10;
