@@ -618,12 +618,11 @@ public class shapeManger : MonoBehaviour
             // Atan only covers -90° to 90°, so 180° is added when the segment points left.
             if ((lastPoint.x - previouspoint.x) >= 0)
             {
-                // 57.29578 is degrees per radian.
-                sgmnttt.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * 57.29578f);
+                sgmnttt.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * Mathf.Rad2Deg);
             }
             else
             {
-                sgmnttt.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * 57.29578f + 180f);
+                sgmnttt.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * Mathf.Rad2Deg + 180f);
             }
             // The Line prefab is taken to be 4 units long at scale 1, so a segment of length 2
             // gets an x scale of 0.5.
