@@ -607,10 +607,10 @@ public class shapeManger : MonoBehaviour
         points2.Add(point);
         if (points2.Count > 1)
         {
-            GameObject sgmnttt = Instantiate(Resources.Load("Line")) as GameObject;
+            GameObject segment = Instantiate(Resources.Load("Line")) as GameObject;
             lastPoint = points2[points2.Count - 1];
             previouspoint = points2[points2.Count - 2];
-            sgmnttt.transform.position = previouspoint;
+            segment.transform.position = previouspoint;
             // When two points share the same x, this divides by zero and gives infinity. Atan of
             // that is 90°, so vertical segments still come out right.
             tangent = (lastPoint.y - previouspoint.y) / (lastPoint.x - previouspoint.x);
@@ -618,16 +618,16 @@ public class shapeManger : MonoBehaviour
             // Atan only covers -90° to 90°, so 180° is added when the segment points left.
             if ((lastPoint.x - previouspoint.x) >= 0)
             {
-                sgmnttt.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * Mathf.Rad2Deg);
+                segment.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * Mathf.Rad2Deg);
             }
             else
             {
-                sgmnttt.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * Mathf.Rad2Deg + 180f);
+                segment.transform.localEulerAngles = new Vector3(0, 0, Mathf.Atan(tangent) * Mathf.Rad2Deg + 180f);
             }
             // The Line prefab is taken to be 4 units long at scale 1, so a segment of length 2
             // gets an x scale of 0.5.
             Xsc = Vector2.Distance(lastPoint, previouspoint) / 4.0f;
-            sgmnttt.transform.localScale = new Vector3(Xsc, .1f, 1);
+            segment.transform.localScale = new Vector3(Xsc, .1f, 1);
 
             // Each segment costs the same ink whatever its length. At 0.175 per segment, about 571
             // segments use up the full 100.
@@ -652,8 +652,8 @@ public class shapeManger : MonoBehaviour
                 YıldızMiktarı = 3;
             }
 
-            sgmnttt.transform.parent = G.transform;
-            G.GetComponent<Çizgi>().AltÇizgiler.Add(sgmnttt);
+            segment.transform.parent = G.transform;
+            G.GetComponent<Çizgi>().AltÇizgiler.Add(segment);
         }
 
 
